@@ -13,9 +13,9 @@ namespace LogHelper.Properties
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     internal class Resources {
         
-        private static object resourceManager;
+        private static global::System.Resources.ResourceManager resourceManager;
         
-        private static object resourceCulture;
+        private static global::System.Globalization.CultureInfo resourceCulture;
         
         internal Resources() {
         }
@@ -29,7 +29,7 @@ namespace LogHelper.Properties
                 if (resourceManager == null) {
                     resourceManager = new global::System.Resources.ResourceManager("LogHelper.Properties.Resources", typeof(Resources).Assembly);
                 }
-                return ((global::System.Resources.ResourceManager)(resourceManager));
+                return resourceManager;
             }
         }
         
@@ -38,11 +38,11 @@ namespace LogHelper.Properties
         ///   重写当前线程的 CurrentUICulture 属性。
         /// </summary>
         internal static global::System.Globalization.CultureInfo GetCulture() {
-            return ((global::System.Globalization.CultureInfo)(resourceCulture));
+            return resourceCulture;
         }
         
-        internal static void SetCulture(object o) {
-            resourceCulture = o;
+        internal static void SetCulture(global::System.Globalization.CultureInfo culture) {
+            resourceCulture = culture;
         }
         
         /// <summary>
@@ -59,7 +59,7 @@ namespace LogHelper.Properties
         ///      &lt;factoryAdapter type=&quot;Common.Logging.Log4Net.Log4NetLogg [字符串的其余部分被截断]&quot; 的本地化字符串。
         /// </summary>
         internal static string GetLog4NetConfig() {
-            return ((string)(ResourceManagerInstance.GetString("O6IBleepm", ((global::System.Globalization.CultureInfo)(resourceCulture)))));
+            return ResourceManagerInstance.GetString("O6IBleepm", resourceCulture);
         }
     }
 }
