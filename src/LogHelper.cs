@@ -39,8 +39,7 @@ namespace LogHelper
         /// <inheritdoc/>
         public override string ToString()
         {
-            // Only the first 100 characters of Message are shown, so a 250-character message
-            // yields the timestamp, a colon and 100 characters.
+            // Only the first 100 characters of Message are shown.
             return $@"{Now}:{(Message.Length > 100 ? Message.Substring(0, 100) : Message)}";
         }
     }
